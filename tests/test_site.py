@@ -30,8 +30,9 @@ def test_visitor_is_sent_to_sign_in_then_sees_upload_forms():
 
 
 @pytest.mark.parametrize("n, ext, table, folder", [("1", ".mp4", "videos", "Video"), ("2", ".mp3", "audios", "Audio"), ("3", ".png", "photos", "Photos")])
-def test_upload_is_saved_and_recorded(n, ext, table, folder):
-    name, data = uuid.uuid4().hex + ext, os.urandom(999)
+@pytest.mark.parametrize("case", [str.lower, str.upper])
+def test_upload_is_saved_and_recorded(n, ext, table, folder, case):
+    name, data = uuid.uuid4().hex + case(ext), os.urandom(999)
     page = post(signed_in(), PAGE, {"TextBox" + n: name, "Button" + n: "x"}, {"FileUpload" + n: (name, data)})
     assert folder.rstrip("s") + " Uploaded Successfullty" in page.text
     (row,) = [r for r in rows(f"SELECT * FROM {table}") if r.endswith(name)]

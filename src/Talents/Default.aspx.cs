@@ -27,7 +27,7 @@ public partial class Talents_Default : System.Web.UI.Page
         bool check = false;
         while (count < filelist.Length)
         {
-            if (fileExtension == "." + filelist[count])
+            if (fileExtension.ToLowerInvariant() == "." + filelist[count])
             {
 
                 check = true;
@@ -64,7 +64,7 @@ public partial class Talents_Default : System.Web.UI.Page
         bool check = false;
         while (count < filelist.Length)
         {
-            if (fileExtension == "." + filelist[count])
+            if (fileExtension.ToLowerInvariant() == "." + filelist[count])
             {
 
                 check = true;
@@ -101,7 +101,7 @@ public partial class Talents_Default : System.Web.UI.Page
         bool check = false;
         while (count < filelist.Length)
         {
-            if (fileExtension == "." + filelist[count])
+            if (fileExtension.ToLowerInvariant() == "." + filelist[count])
             {
 
                 check = true;
