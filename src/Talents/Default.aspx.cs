@@ -22,12 +22,12 @@ public partial class Talents_Default : System.Web.UI.Page
     {
         String[] filelist = { "m4v", "mp4", "mov","avi","wmv" };
 
-        string fileExtension = System.IO.Path.GetExtension(FileUpload1.FileName);
+        string fileExtension = System.IO.Path.GetExtension(FileUpload1.FileName).ToLowerInvariant();
         int count = 0;
         bool check = false;
         while (count < filelist.Length)
         {
-            if (fileExtension.ToLowerInvariant() == "." + filelist[count])
+            if (fileExtension == "." + filelist[count])
             {
 
                 check = true;
@@ -59,12 +59,12 @@ public partial class Talents_Default : System.Web.UI.Page
     {
         String[] filelist = { "mp3", "aac", "wav"};
 
-        string fileExtension = System.IO.Path.GetExtension(FileUpload2.FileName);
+        string fileExtension = System.IO.Path.GetExtension(FileUpload2.FileName).ToLowerInvariant();
         int count = 0;
         bool check = false;
         while (count < filelist.Length)
         {
-            if (fileExtension.ToLowerInvariant() == "." + filelist[count])
+            if (fileExtension == "." + filelist[count])
             {
 
                 check = true;
@@ -96,12 +96,12 @@ public partial class Talents_Default : System.Web.UI.Page
     {
         String[] filelist = { "jpg", "gif", "jpeg", "png" };
 
-        string fileExtension = System.IO.Path.GetExtension(FileUpload3.FileName);
+        string fileExtension = System.IO.Path.GetExtension(FileUpload3.FileName).ToLowerInvariant();
         int count = 0;
         bool check = false;
         while (count < filelist.Length)
         {
-            if (fileExtension.ToLowerInvariant() == "." + filelist[count])
+            if (fileExtension == "." + filelist[count])
             {
 
                 check = true;
